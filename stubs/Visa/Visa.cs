@@ -48,7 +48,7 @@ namespace NationalInstruments.Visa
 
     public class MessageBasedSession : IDisposable, Ivi.Visa.Interop.IMessage
     {
-        public const int Port = 5025;
+        const int Port = 5025;
         static readonly Regex Usb = new Regex(@"^USB\d*::(0x[0-9A-F]+|\d+)::(0x[0-9A-F]+|\d+)::[^:]+(::\d+)?::INSTR$", RegexOptions.IgnoreCase);
         static readonly Regex Tcpip = new Regex(@"^TCPIP\d*::([^:]+)(::[^:]+)?::INSTR$", RegexOptions.IgnoreCase);
         static readonly Regex Gpib = new Regex(@"^GPIB\d*::\d+(::\d+)?::INSTR$", RegexOptions.IgnoreCase);

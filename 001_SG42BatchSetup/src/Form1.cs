@@ -48,7 +48,7 @@ namespace SG42_Batch_Setup
         {
 
             NationalInstruments.Visa.MessageBasedSession VisaSession;
-            NationalInstruments.Visa.ResourceManager visaResourceManager1 = new NationalInstruments.Visa.ResourceManager();
+            using NationalInstruments.Visa.ResourceManager visaResourceManager1 = new NationalInstruments.Visa.ResourceManager();
             string visares;
 
             visares = GetSG42VisaRes(SG4204Radio.Checked, IF_Usb.Checked, IF_TcpIp.Checked, SerialNo.Text, IPAddress.Text, GPIBAddress.Text);
@@ -56,16 +56,22 @@ namespace SG42_Batch_Setup
                 "確認", MessageBoxButtons.YesNo) == DialogResult.No) return;
             // A session is opened per click and closed at the end of the handler.
             VisaSession = (NationalInstruments.Visa.MessageBasedSession)visaResourceManager1.Open(visares, Ivi.Visa.AccessModes.None, 0);
-            VisaSession.RawIO.Write(SendString.Text);
-
-
-            // A reply is read only for commands containing '?', so a setting command does not
-            // block on a read.
-            if (SendString.Text.IndexOf("?") >= 0)
+            try
             {
-                 ResponseStr.Text = VisaSession.RawIO.ReadString(1000);
+                VisaSession.RawIO.Write(SendString.Text);
+
+
+                // A reply is read only for commands containing '?', so a setting command does not
+                // block on a read.
+                if (SendString.Text.IndexOf("?") >= 0)
+                {
+                     ResponseStr.Text = VisaSession.RawIO.ReadString(1000);
+                }
             }
-            VisaSession.Dispose();
+            finally
+            {
+                VisaSession.Dispose();
+            }
 
         }
 
@@ -89,39 +95,43 @@ namespace SG42_Batch_Setup
         {
 
             NationalInstruments.Visa.MessageBasedSession VisaSession;
-            NationalInstruments.Visa.ResourceManager visaResourceManager1 = new NationalInstruments.Visa.ResourceManager();
+            using NationalInstruments.Visa.ResourceManager visaResourceManager1 = new NationalInstruments.Visa.ResourceManager();
             string visares;
 
             visares = GetSG42VisaRes(SG4204Radio.Checked, IF_Usb.Checked, IF_TcpIp.Checked, SerialNo.Text, IPAddress.Text, GPIBAddress.Text);
             if (MessageBox.Show("SG リソース<" + visares + ">をオープンします",
                 "確認", MessageBoxButtons.YesNo) == DialogResult.No) return;
             VisaSession = (NationalInstruments.Visa.MessageBasedSession)visaResourceManager1.Open(visares, Ivi.Visa.AccessModes.None, 0);
-
-            for (int i = 0; i < CommandList.RowCount; i++)
+            try
             {
-
-                // row wisw setup
-                string cmstr = (string)CommandList[1,i].Value;
-                // The run stops at the first empty command cell, and rows after a gap are never
-                // sent.
-                if ( cmstr == null ) break;
-                VisaSession.RawIO.Write(cmstr);
-                if (cmstr.IndexOf("?") >= 0)
+                for (int i = 0; i < CommandList.RowCount; i++)
                 {
 
-                    string rstr = VisaSession.RawIO.ReadString(1000);
-                    CommandList[2, i].Value = rstr;
+                    // row wisw setup
+                    string cmstr = (string)CommandList[1,i].Value;
+                    // The run stops at the first empty command cell, and rows after a gap are never
+                    // sent.
+                    if ( cmstr == null ) break;
+                    VisaSession.RawIO.Write(cmstr);
+                    if (cmstr.IndexOf("?") >= 0)
+                    {
+
+                        string rstr = VisaSession.RawIO.ReadString(1000);
+                        CommandList[2, i].Value = rstr;
                 
+                    }
+                    else CommandList[2, i].Value = null;
+
+                    // Lets the grid repaint and show each reply while the loop still holds the UI
+                    // thread.
+                    Application.DoEvents();
+
                 }
-                else CommandList[2, i].Value = null;
-
-                // Lets the grid repaint and show each reply while the loop still holds the UI
-                // thread.
-                Application.DoEvents();
-
             }
-
-            VisaSession.Dispose();
+            finally
+            {
+                VisaSession.Dispose();
+            }
 
         }
 
@@ -369,7 +379,7 @@ namespace SG42_Batch_Setup
         {
 
             NationalInstruments.Visa.MessageBasedSession VisaSession;
-            NationalInstruments.Visa.ResourceManager visaResourceManager1 = new NationalInstruments.Visa.ResourceManager();
+            using NationalInstruments.Visa.ResourceManager visaResourceManager1 = new NationalInstruments.Visa.ResourceManager();
             string visares;
 
             visares = GetSG42VisaRes(SG4204Radio.Checked, IF_Usb.Checked, IF_TcpIp.Checked, SerialNo.Text, IPAddress.Text, GPIBAddress.Text);
@@ -379,132 +389,137 @@ namespace SG42_Batch_Setup
             // make arbitrary wave
             ResponseStr.Text = "";
             VisaSession = (NationalInstruments.Visa.MessageBasedSession)visaResourceManager1.Open(visares, Ivi.Visa.AccessModes.None, 0);
-            VisaSession.TimeoutMilliseconds = 3000;
-            // Reads end at the newline of the reply instead of running on to the timeout or the
-            // 1000-character limit.
-            VisaSession.TerminationCharacterEnabled = true; 
-            VisaSession.TerminationCharacter = (byte)0x0a;  // NL='\n'
-            VisaSession.RawIO.Write("*idn?");
-            ResponseStr.Text=VisaSession.RawIO.ReadString(1000);
-
-            // dataset
-            int Datapt;
-            const double pi = 6.2832;
-            double theta;
-            int i;
-            short binval;
-            byte[] data;
-            double[] x;
-            double[] y;
-            double[] xs;
-            double[] ys;
-            string Ltitle;
-            string xtitle;
-            string ytitle;
-
-
-            // Any other text, including "直線" or typed text, selects the ramp.
-            if (Wavetypecombo.Text == "sin" )
+            try
             {
+                VisaSession.TimeoutMilliseconds = 3000;
+                // Reads end at the newline of the reply instead of running on to the timeout or the
+                // 1000-character limit.
+                VisaSession.TerminationCharacterEnabled = true; 
+                VisaSession.TerminationCharacter = (byte)0x0a;  // NL='\n'
+                VisaSession.RawIO.Write("*idn?");
+                ResponseStr.Text=VisaSession.RawIO.ReadString(1000);
 
-               Datapt = 360;
-                data = new byte[Datapt * 2];
-                x = new double[Datapt];
-                y = new double[Datapt];
-                xs = new double[] { 0, Datapt };
-                ys = new double[] { -1, 1 };
+                // dataset
+                int Datapt;
+                const double pi = 6.2832;
+                double theta;
+                int i;
+                short binval;
+                byte[] data;
+                double[] x;
+                double[] y;
+                double[] xs;
+                double[] ys;
+                string Ltitle;
+                string xtitle;
+                string ytitle;
 
 
+                // Any other text, including "直線" or typed text, selects the ramp.
+                if (Wavetypecombo.Text == "sin" )
+                {
+
+                   Datapt = 360;
+                    data = new byte[Datapt * 2];
+                    x = new double[Datapt];
+                    y = new double[Datapt];
+                    xs = new double[] { 0, Datapt };
+                    ys = new double[] { -1, 1 };
+
+
+                    // test data
+                    for (i = 0; i < Datapt; i++)
+                    {
+                        // The constant holds about 2π, so i advances one degree per sample: i = 90
+                        // gives theta ≈ 1.5708 and a sample near 1.0.
+                        theta =  pi * i / Datapt; // 0 ～ 359(度) → (0 ～ 2π)
+                        // y holds the sample index and x the value. The plot below takes y as the
+                        // horizontal axis and x as the vertical one.
+                        y[i] = i;
+                        x[i] = Math.Sin(theta); // test wave
+                        // Scales -1..1 to a signed 16-bit code, truncated toward zero: 1.0 gives
+                        // 32767, 0.5 gives 16383, -1.0 gives -32767.
+                        binval = (short)(x[i] * 32767);
+                        // Each sample is stored low byte first. The shift keeps the sign, so -32767
+                        // (0x8001) becomes the bytes 0x01 then 0x80.
+                        data[i * 2 + 1] = (byte)((binval >> 8) & 0xff);
+                        data[i * 2] = (byte)((binval >> 0) & 0xff);
+                    }
+
+                    Ltitle = "Sin";
+                    xtitle = "deg(度)";
+                    ytitle = "y値(-1～1)";
+
+                }
+                else
+                {
+
+                    Datapt = 100;
+                    data = new byte[Datapt * 2];
+                    x = new double[Datapt];
+                    y = new double[Datapt];
+                    xs = new double[] { 0, Datapt };
+                    ys = new double[] {-1, 1 };
+
+                    // test data
+                    for (i = 0; i < Datapt; i++)
+                    {
+                        // The step is 2/100 = 0.02, so the ramp runs from -1.0 up to 0.98 and never
+                        // reaches +1. For example, i = 50 gives 0.0.
+                        double inc = (double)(2.0 / Datapt);
+                        double offs = -1.0; // test
+                        y[i] = i;
+                        x[i] = inc * i + offs; // test wave
+                        binval = (short)(x[i] * 32767);
+                        data[i * 2 + 1] = (byte)((binval >> 8) & 0xff);
+                        data[i * 2] = (byte)((binval >> 0) & 0xff);
+                    }
+                    Ltitle = "Line";
+                    xtitle = "Address";
+                    ytitle = "y値(-1～1)";
+
+                }
+
+                // Arb wave display
+                PLotGraph(chart1, 0, System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line, Color.Blue, Ltitle, xtitle, ytitle, 4, 10, 
+                    y, x, Datapt, xs, ys);
+
+                // write arb wave
+                if (MessageBox.Show("以下の波形を任意波形名<" + ArbWaveName.Text + ">に出力します｡",
+                    "確認", MessageBoxButtons.YesNo) == DialogResult.No)
+                {
+                    // The session was opened before this question, so it is closed on cancel too.
+                    VisaSession.Dispose();
+                    return;
+                }
+                // Sample bytes can equal 0x0A, so termination on that character is turned off before
+                // the binary block is written.
+                VisaSession.TerminationCharacterEnabled = false; // term char off
+
+                // Header text and sample bytes go out in one write. With the name "ArbSin" the header
+                // is 29 bytes, so a sine block is 29 + 360*2 = 749 bytes. Characters outside ASCII in
+                // the name become '?' under ASCII encoding.
+                string sstr = "C1:WVDT WVNM," + ArbWaveName.Text + ",WAVEDATA,";
+                byte[] sout = Encoding.ASCII.GetBytes(sstr);
+                int st = sout.Length;
+                byte[] data2 = new byte[Datapt*2+st];
+                int iptr = 0;
+                for (i = 0; i < st; i++)
+                {
+                    data2[iptr++] = sout[i];
+                }
                 // test data
                 for (i = 0; i < Datapt; i++)
                 {
-                    // The constant holds about 2π, so i advances one degree per sample: i = 90
-                    // gives theta ≈ 1.5708 and a sample near 1.0.
-                    theta =  pi * i / Datapt; // 0 ～ 359(度) → (0 ～ 2π)
-                    // y holds the sample index and x the value. The plot below takes y as the
-                    // horizontal axis and x as the vertical one.
-                    y[i] = i;
-                    x[i] = Math.Sin(theta); // test wave
-                    // Scales -1..1 to a signed 16-bit code, truncated toward zero: 1.0 gives
-                    // 32767, 0.5 gives 16383, -1.0 gives -32767.
-                    binval = (short)(x[i] * 32767);
-                    // Each sample is stored low byte first. The shift keeps the sign, so -32767
-                    // (0x8001) becomes the bytes 0x01 then 0x80.
-                    data[i * 2 + 1] = (byte)((binval >> 8) & 0xff);
-                    data[i * 2] = (byte)((binval >> 0) & 0xff);
+                    data2[iptr++] = data[i * 2];
+                    data2[iptr++] = data[i * 2 + 1];
                 }
-
-                Ltitle = "Sin";
-                xtitle = "deg(度)";
-                ytitle = "y値(-1～1)";
-
+                VisaSession.RawIO.Write(data2);
             }
-            else
+            finally
             {
-
-                Datapt = 100;
-                data = new byte[Datapt * 2];
-                x = new double[Datapt];
-                y = new double[Datapt];
-                xs = new double[] { 0, Datapt };
-                ys = new double[] {-1, 1 };
-
-                // test data
-                for (i = 0; i < Datapt; i++)
-                {
-                    // The step is 2/100 = 0.02, so the ramp runs from -1.0 up to 0.98 and never
-                    // reaches +1. For example, i = 50 gives 0.0.
-                    double inc = (double)(2.0 / Datapt);
-                    double offs = -1.0; // test
-                    y[i] = i;
-                    x[i] = inc * i + offs; // test wave
-                    binval = (short)(x[i] * 32767);
-                    data[i * 2 + 1] = (byte)((binval >> 8) & 0xff);
-                    data[i * 2] = (byte)((binval >> 0) & 0xff);
-                }
-                Ltitle = "Line";
-                xtitle = "Address";
-                ytitle = "y値(-1～1)";
-
-            }
-
-            // Arb wave display
-            PLotGraph(chart1, 0, System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line, Color.Blue, Ltitle, xtitle, ytitle, 4, 10, 
-                y, x, Datapt, xs, ys);
-
-            // write arb wave
-            if (MessageBox.Show("以下の波形を任意波形名<" + ArbWaveName.Text + ">に出力します｡",
-                "確認", MessageBoxButtons.YesNo) == DialogResult.No)
-            {
-                // The session was opened before this question, so it is closed on cancel too.
                 VisaSession.Dispose();
-                return;
             }
-            // Sample bytes can equal 0x0A, so termination on that character is turned off before
-            // the binary block is written.
-            VisaSession.TerminationCharacterEnabled = false; // term char off
-
-            // Header text and sample bytes go out in one write. With the name "ArbSin" the header
-            // is 29 bytes, so a sine block is 29 + 360*2 = 749 bytes. Characters outside ASCII in
-            // the name become '?' under ASCII encoding.
-            string sstr = "C1:WVDT WVNM," + ArbWaveName.Text + ",WAVEDATA,";
-            byte[] sout = Encoding.ASCII.GetBytes(sstr);
-            int st = sout.Length;
-            byte[] data2 = new byte[Datapt*2+st];
-            int iptr = 0;
-            for (i = 0; i < st; i++)
-            {
-                data2[iptr++] = sout[i];
-            }
-            // test data
-            for (i = 0; i < Datapt; i++)
-            {
-                data2[iptr++] = data[i * 2];
-                data2[iptr++] = data[i * 2 + 1];
-            }
-            VisaSession.RawIO.Write(data2);
-
-            VisaSession.Dispose();
 
         }
 

@@ -38,12 +38,15 @@ namespace Ivi.Visa.Interop
 
 namespace NationalInstruments.Visa
 {
-    public class ResourceManager
+    public class ResourceManager : IDisposable
     {
         public object Open(string resourceName, Ivi.Visa.AccessModes accessModes, int openTimeout)
         {
             return new MessageBasedSession(resourceName);
         }
+
+        // Each session holds its own connection, so there is nothing here to release.
+        public void Dispose() { }
     }
 
     public class MessageBasedSession : IDisposable, Ivi.Visa.Interop.IMessage

@@ -64,10 +64,16 @@ namespace WindowsFormsApplication1
             return;
 
           inst = (IMessage)resMgr.Open(resourceString, AccessMode.NO_LOCK, 0, "");
-          inst.WriteString(SendString.Text);
-          // Reads at most 1000 characters of the reply.
-          ResponseStr.Text = inst.ReadString(1000);
-          inst.Close();
+          try
+          {
+            inst.WriteString(SendString.Text);
+            // Reads at most 1000 characters of the reply.
+            ResponseStr.Text = inst.ReadString(1000);
+          }
+          finally
+          {
+            inst.Close();
+          }
         }
 
         private void ClearList_Click(object sender, EventArgs e)
@@ -96,25 +102,30 @@ namespace WindowsFormsApplication1
             return;
 
           inst = (IMessage)resMgr.Open(resourceString, AccessMode.NO_LOCK, 0, "");
-
-          for (i = 0; i < CommandList.RowCount; i++)
+          try
           {
-            str = (string)CommandList[1, i].Value;
-            // Rows after the first empty command are never sent.
-            if (str == null) break;
-
-            inst.WriteString(str);
-            // A reply is read only for commands containing '?'; other rows get their reply cell
-            // cleared so no earlier answer remains.
-            if (0 <= str.IndexOf("?"))
+            for (i = 0; i < CommandList.RowCount; i++)
             {
-              res = inst.ReadString(1000);
-              CommandList[2, i].Value = res;
+              str = (string)CommandList[1, i].Value;
+              // Rows after the first empty command are never sent.
+              if (str == null) break;
+
+              inst.WriteString(str);
+              // A reply is read only for commands containing '?'; other rows get their reply cell
+              // cleared so no earlier answer remains.
+              if (0 <= str.IndexOf("?"))
+              {
+                res = inst.ReadString(1000);
+                CommandList[2, i].Value = res;
+              }
+              else
+                CommandList[2, i].Value = null;
             }
-            else
-              CommandList[2, i].Value = null;
           }
-          inst.Close();
+          finally
+          {
+            inst.Close();
+          }
         }
 
         private void CommandList_CellContentClick(object sender, DataGridViewCellEventArgs e)

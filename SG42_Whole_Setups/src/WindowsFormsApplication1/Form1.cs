@@ -44,10 +44,10 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// true builds a USB resource string and false a TCP/IP one; both end in "::Instr".
         /// </summary>
-        private string GetSG42VisaRes(bool sgtype, String UsbId, String IPAddress)
+        private string GetSG42VisaRes(bool ifusb, String UsbId, String IPAddress)
         {
           string str;
-          if (sgtype == true)
+          if (ifusb == true)
             str = "USB0::" + UsbId + "::Instr";
           else
             str = "TCPIP0::" + IPAddress + "::Instr";

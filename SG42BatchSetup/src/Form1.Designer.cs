@@ -385,7 +385,7 @@ namespace SG42_Batch_Setup
             this.SG4204Radio.TabStop = true;
             this.SG4204Radio.Text = "SG-4204";
             this.SG4204Radio.UseVisualStyleBackColor = true;
-            this.SG4204Radio.CheckedChanged += new System.EventHandler(this.SG4222Radio_CheckedChanged);
+            this.SG4204Radio.CheckedChanged += new System.EventHandler(this.SG4204Radio_CheckedChanged);
             // 
             // VisaIDBox
             // 
@@ -407,7 +407,7 @@ namespace SG42_Batch_Setup
             this.VisaResource.Size = new System.Drawing.Size(332, 46);
             this.VisaResource.TabIndex = 2;
             this.VisaResource.Text = "2";
-            this.VisaResource.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.VisaResource.TextChanged += new System.EventHandler(this.VisaResource_TextChanged);
             // 
             // ArbSetBox
             // 

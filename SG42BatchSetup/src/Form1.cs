@@ -204,7 +204,7 @@ namespace SG42_Batch_Setup
 
         }
 
-        private void SG4222Radio_CheckedChanged(object sender, EventArgs e)
+        private void SG4204Radio_CheckedChanged(object sender, EventArgs e)
         {
             VisaResource.Text = GetSG42VisaRes(SG4204Radio.Checked, IF_Usb.Checked, IF_TcpIp.Checked, SerialNo.Text, IPAddress.Text, GPIBAddress.Text);
         }
@@ -355,7 +355,7 @@ namespace SG42_Batch_Setup
             VisaResource.Text = GetSG42VisaRes(SG4204Radio.Checked, IF_Usb.Checked, IF_TcpIp.Checked, SerialNo.Text, IPAddress.Text, GPIBAddress.Text);
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void VisaResource_TextChanged(object sender, EventArgs e)
         {
 
         }

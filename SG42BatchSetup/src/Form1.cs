@@ -107,7 +107,7 @@ namespace SG42_Batch_Setup
                 for (int i = 0; i < CommandList.RowCount; i++)
                 {
 
-                    // row wisw setup
+                    // row-wise setup
                     string cmstr = (string)CommandList[1,i].Value;
                     // The run stops at the first empty command cell, and rows after a gap are never
                     // sent.
@@ -401,7 +401,7 @@ namespace SG42_Batch_Setup
 
                 // dataset
                 int Datapt;
-                const double pi = 6.2832;
+                const double twopi = 6.2832;
                 double theta;
                 int i;
                 short binval;
@@ -432,14 +432,12 @@ namespace SG42_Batch_Setup
                     {
                         // The constant holds about 2π, so i advances one degree per sample: i = 90
                         // gives theta ≈ 1.5708 and a sample near 1.0.
-                        theta =  pi * i / Datapt; // 0 ～ 359(度) → (0 ～ 2π)
-                        // y holds the sample index and x the value. The plot below takes y as the
-                        // horizontal axis and x as the vertical one.
-                        y[i] = i;
-                        x[i] = Math.Sin(theta); // test wave
+                        theta =  twopi * i / Datapt; // 0 ～ 359(度) → (0 ～ 2π)
+                        x[i] = i;
+                        y[i] = Math.Sin(theta); // test wave
                         // Scales -1..1 to a signed 16-bit code, truncated toward zero: 1.0 gives
                         // 32767, 0.5 gives 16383, -1.0 gives -32767.
-                        binval = (short)(x[i] * 32767);
+                        binval = (short)(y[i] * 32767);
                         // Each sample is stored low byte first. The shift keeps the sign, so -32767
                         // (0x8001) becomes the bytes 0x01 then 0x80.
                         data[i * 2 + 1] = (byte)((binval >> 8) & 0xff);
@@ -468,9 +466,9 @@ namespace SG42_Batch_Setup
                         // reaches +1. For example, i = 50 gives 0.0.
                         double inc = (double)(2.0 / Datapt);
                         double offs = -1.0; // test
-                        y[i] = i;
-                        x[i] = inc * i + offs; // test wave
-                        binval = (short)(x[i] * 32767);
+                        x[i] = i;
+                        y[i] = inc * i + offs; // test wave
+                        binval = (short)(y[i] * 32767);
                         data[i * 2 + 1] = (byte)((binval >> 8) & 0xff);
                         data[i * 2] = (byte)((binval >> 0) & 0xff);
                     }
@@ -481,8 +479,8 @@ namespace SG42_Batch_Setup
                 }
 
                 // Arb wave display
-                PLotGraph(chart1, 0, System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line, Color.Blue, Ltitle, xtitle, ytitle, 4, 10, 
-                    y, x, Datapt, xs, ys);
+                PlotGraph(chart1, 0, System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line, Color.Blue, Ltitle, xtitle, ytitle, 4, 10, 
+                    x, y, Datapt, xs, ys);
 
                 // write arb wave
                 if (MessageBox.Show("以下の波形を任意波形名<" + ArbWaveName.Text + ">に出力します｡",
@@ -523,7 +521,7 @@ namespace SG42_Batch_Setup
 
         }
 
-        public int PLotGraph(System.Windows.Forms.DataVisualization.Charting.Chart chart1,int lineno, System.Windows.Forms.DataVisualization.Charting.SeriesChartType charttype1, Color linecolor, string Ltitle,
+        public int PlotGraph(System.Windows.Forms.DataVisualization.Charting.Chart chart1,int lineno, System.Windows.Forms.DataVisualization.Charting.SeriesChartType charttype1, Color linecolor, string Ltitle,
             string xtitle, string ytitle, int xdiv, int ydiv, double[] x1, double[] y1, int datapoints, double[] xs, double[] ys)
         {
 

@@ -84,7 +84,7 @@ namespace SG42_Batch_Setup
             for (int i = 0; i < CommandList.RowCount; i++)
             {
 
-                for (int j = 1; j < 3; j++)
+                for (int j = 1; j < CommandList.ColumnCount; j++)
                     CommandList[j, i].Value = null;
 
             }
@@ -116,8 +116,7 @@ namespace SG42_Batch_Setup
                     if (cmstr.IndexOf("?") >= 0)
                     {
 
-                        string rstr = VisaSession.RawIO.ReadString(1000);
-                        CommandList[2, i].Value = rstr;
+                        CommandList[2, i].Value = VisaSession.RawIO.ReadString(1000);
                 
                     }
                     else CommandList[2, i].Value = null;
@@ -162,7 +161,7 @@ namespace SG42_Batch_Setup
                         // Saving stops at the first empty row, as the batch run does, so rows
                         // after a gap are not written.
                         if (cmstr != null) 
-                            sw.WriteLine((string)CommandList[1,i].Value);
+                            sw.WriteLine(cmstr);
                         else break;
                     }
                 }
@@ -395,7 +394,7 @@ namespace SG42_Batch_Setup
                 // Reads end at the newline of the reply instead of running on to the timeout or the
                 // 1000-character limit.
                 VisaSession.TerminationCharacterEnabled = true; 
-                VisaSession.TerminationCharacter = (byte)0x0a;  // NL='\n'
+                VisaSession.TerminationCharacter = 0x0a;  // NL='\n'
                 VisaSession.RawIO.Write("*idn?");
                 ResponseStr.Text=VisaSession.RawIO.ReadString(1000);
 
@@ -464,7 +463,7 @@ namespace SG42_Batch_Setup
                     {
                         // The step is 2/100 = 0.02, so the ramp runs from -1.0 up to 0.98 and never
                         // reaches +1. For example, i = 50 gives 0.0.
-                        double inc = (double)(2.0 / Datapt);
+                        double inc = 2.0 / Datapt;
                         double offs = -1.0; // test
                         x[i] = i;
                         y[i] = inc * i + offs; // test wave
@@ -497,8 +496,7 @@ namespace SG42_Batch_Setup
                 // Header text and sample bytes go out in one write. With the name "ArbSin" the header
                 // is 29 bytes, so a sine block is 29 + 360*2 = 749 bytes. Characters outside ASCII in
                 // the name become '?' under ASCII encoding.
-                string sstr = "C1:WVDT WVNM," + ArbWaveName.Text + ",WAVEDATA,";
-                byte[] sout = Encoding.ASCII.GetBytes(sstr);
+                byte[] sout = Encoding.ASCII.GetBytes("C1:WVDT WVNM," + ArbWaveName.Text + ",WAVEDATA,");
                 int st = sout.Length;
                 byte[] data2 = new byte[Datapt*2+st];
                 int iptr = 0;

@@ -97,7 +97,6 @@ namespace WindowsFormsApplication1
           string resourceString = GetSG42VisaRes(IF_Usb.Checked, UsbId.Text, IPAddress.Text);
           int i;
           string str;
-          string res;
           if (MessageBox.Show("SG リソース<" + resourceString + ">をオープンします", "確認", MessageBoxButtons.YesNo) == DialogResult.No)
             return;
 
@@ -115,8 +114,7 @@ namespace WindowsFormsApplication1
               // cleared so no earlier answer remains.
               if (0 <= str.IndexOf("?"))
               {
-                res = inst.ReadString(1000);
-                CommandList[2, i].Value = res;
+                CommandList[2, i].Value = inst.ReadString(1000);
               }
               else
                 CommandList[2, i].Value = null;

@@ -485,8 +485,8 @@ namespace SG42_Batch_Setup
                 if (MessageBox.Show("以下の波形を任意波形名<" + ArbWaveName.Text + ">に出力します｡",
                     "確認", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
-                    // The session was opened before this question, so it is closed on cancel too.
-                    VisaSession.Dispose();
+                    // The session was opened before this question, and the finally below closes it
+                    // on cancel too.
                     return;
                 }
                 // Sample bytes can equal 0x0A, so termination on that character is turned off before
